@@ -196,7 +196,8 @@ namespace RS232
 
             
 
-            var str = new string(TxHex);
+            // Without the checksum the frame is 4 chars; the fifth slot is unused.
+            var str = new string(TxHex, 0, IsChecksum ? 5 : 4);
 
             return str;
         }

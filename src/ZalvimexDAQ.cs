@@ -1292,6 +1292,17 @@ namespace RS232
             }
             return D_Out;
         }
+        // Value boxes show each curve's latest value
+        private void Refresh_Value_Box()
+        {
+            PointPairList[] DataSets = { DataSet1, DataSet2, DataSet3, DataSet4, DataSet5, DataSet6, DataSet7, DataSet8, DataSet9, DataSet10, DataSet11, DataSet12 };
+            for (int i = 0; i < 12; i++)
+            {
+                int count = DataSets[i].Count;
+                T_Display[i] = (count > 0) ? DataSets[i][count - 1].Y.ToString("0.00") : "";
+            }
+            SetText(T_Display);
+        }
         private delegate void SetTextCallback(string[] text);
         private void SetText(string[] text)
         {
@@ -1590,6 +1601,8 @@ namespace RS232
         public void OnDelayDataReadTimer(Object source, ElapsedEventArgs e)
         {
             int i = 0;
+            // Mono never raises DataReceived; take pending input here (on Windows the event has).
+            if (port.IsOpen && port.BytesToRead > 0) port_DataReceived_1(port, null);
             if (radioButton_HDH.Checked)
             {
                 Decode_Data();
@@ -2144,7 +2157,7 @@ namespace RS232
         private void button2_Click(object sender, EventArgs e)
         {
             // current date/time as the file name
-            File_name_Box.Text = System.DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss");
+            File_name_Box.Text = System.DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss") + ".csv";
 
             // saveFileDialog1 update its default folder and filename
             saveFileDialog1.InitialDirectory = Directory.GetCurrentDirectory();
