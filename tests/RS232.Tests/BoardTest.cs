@@ -134,7 +134,8 @@ public class BoardTest
             for (int i = 0; i < 12; i++)
             {
                 var points = Points(form, i);
-                if (points.Count == 0 || points[points.Count - 1].Y == -10) return false;
+                // Not yet decoded: no point, the first cycle's 0, or the -10 of a cycle without a frame
+                if (points.Count == 0 || points[points.Count - 1].Y <= 0) return false;
             }
             return UI.Field<ToolStripStatusLabel>(form, "toolStripStatusTrace").Text.EndsWith(" sps");
         }, 10000));
@@ -161,7 +162,7 @@ public class BoardTest
     private static bool Reading(double value, double full)
     {
         double raw = value * 4095 / full;
-        return raw >= 0 && raw <= 4095 && Math.Abs(raw - Math.Round(raw)) < 0.01;
+        return raw > 0 && raw <= 4095 && Math.Abs(raw - Math.Round(raw)) < 0.01;
     }
 
     [Fact]

@@ -70,6 +70,25 @@ public class FilesTest
     }
 
     [Fact]
+    public void FileMenu_OpenAndSave_ShowTheirFileDialogs()
+    {
+        var form = UI.Start();
+        try
+        {
+            string shown = "";
+            UI.Answer(dialog => { shown += dialog.Text + ";"; dialog.Close(); });
+            UI.Click(form, "openToolStripMenuItem");
+            UI.Answer(dialog => { shown += dialog.Text + ";"; dialog.Close(); });
+            UI.Click(form, "saveToolStripMenuItem");
+            Assert.Equal("Open;Save As;", shown);
+        }
+        finally
+        {
+            UI.Close(form);
+        }
+    }
+
+    [Fact]
     public void Csv_OtherSlotLayout_SetsSlotsFromTheHeader()
     {
         var form = UI.Start();
