@@ -199,6 +199,9 @@ public class BoardTest
                 Assert.Equal("500", UI.Field<TextBox>(form, "Sampling_Interval_Box").Text);
                 Assert.Equal(500, Settings.DAQ.SampleInterval);
                 Assert.Equal(250, UI.Field<int>(form, "Read_Data_Delay_Clock_Preset"));
+                UI.Field<TextBox>(form, "Refresh_textBox").Text = "500";
+                UI.Raise(form, "Refresh_textBox_Validated_1");
+                Assert.Equal(500, UI.Field<Timer>(form, "Graph_Refresh_Timer").Interval);
 
                 Trace(form, board, "frame ascii A000",
                     (slot, value) => slot < 8 ? Reading(value, 125) : Reading(value, 4095));
