@@ -12,11 +12,6 @@ public class BoardTest
         return UI.Field<ToolStripStatusLabel>(form, "SerialPortStatus").Text;
     }
 
-    private static PointPairList Points(ZalvimexDAQ form, int slot)
-    {
-        return UI.Field<PointPairList>(form, "DataSet" + (slot + 1));
-    }
-
     [Fact]
     public void Connect_AndDisconnect()
     {
@@ -133,7 +128,7 @@ public class BoardTest
         {
             for (int i = 0; i < 12; i++)
             {
-                var points = Points(form, i);
+                var points = UI.Points(form, i);
                 // Not yet decoded: no point, the first cycle's 0, or the -10 of a cycle without a frame
                 if (points.Count == 0 || points[points.Count - 1].Y <= 0) return false;
             }
@@ -144,16 +139,16 @@ public class BoardTest
 
         for (int i = 0; i < 12; i++)
         {
-            var points = Points(form, i);
+            var points = UI.Points(form, i);
             double value = points[points.Count - 1].Y;
             Assert.True(scaled(i, value), "slot " + i + ": " + value);
             Assert.Equal(value.ToString("0.00"), UI.Field<TextBox>(form, "textBox_A" + i).Text);
         }
 
         // Stopped: no more polls, no more points
-        int count = Points(form, 0).Count;
+        int count = UI.Points(form, 0).Count;
         UI.Pump(1500);
-        Assert.Equal(count, Points(form, 0).Count);
+        Assert.Equal(count, UI.Points(form, 0).Count);
         Assert.Equal("Sampling Rate: ", UI.Field<ToolStripStatusLabel>(form, "toolStripStatusTrace").Text);
         Assert.True(UI.Field<ToolStripButton>(form, "toolStripButtonTraceStart").Enabled);
     }
@@ -226,7 +221,7 @@ public class BoardTest
 
             UI.Click(form, "toolStripButtonTraceClear");
 
-            Assert.Empty(Points(form, 0));
+            Assert.Empty(UI.Points(form, 0));
             Assert.True(Settings.DAQ.Restart_Timer);
             Assert.Equal(UI.Field<byte>(form, "write_counter"), UI.Field<byte>(form, "read_counter"));
             Assert.Equal(12, UI.Field<ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList.Count);

@@ -8,11 +8,6 @@ using RS232;
 // Save, open and auto-save CSV files.
 public class FilesTest
 {
-    private static PointPairList Points(ZalvimexDAQ form, int slot)
-    {
-        return UI.Field<PointPairList>(form, "DataSet" + (slot + 1));
-    }
-
     private static string TempFile()
     {
         return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
@@ -49,7 +44,7 @@ public class FilesTest
             {
                 for (int i = 0; i < 12; i++) UI.Call(form, "Add_Plot_Point", i, (float)(i * 10 + row));
             }
-            double[] times = { Points(form, 0)[0].X, Points(form, 0)[1].X };
+            double[] times = { UI.Points(form, 0)[0].X, UI.Points(form, 0)[1].X };
 
             Save(form, path);
             string[] lines = File.ReadAllLines(path);
@@ -57,9 +52,9 @@ public class FilesTest
             Assert.Equal(times[1] + ",1,11,21,31,41,51,61,71,81,91,101,111,", lines[2]);
 
             Open(form, path);
-            Assert.Equal(lines.Length - 1, Points(form, 7).Count);
-            Assert.Equal(times[1], Points(form, 7)[1].X, 6);
-            Assert.Equal(71, Points(form, 7)[1].Y);
+            Assert.Equal(lines.Length - 1, UI.Points(form, 7).Count);
+            Assert.Equal(times[1], UI.Points(form, 7)[1].X, 6);
+            Assert.Equal(71, UI.Points(form, 7)[1].Y);
             Assert.Equal(12, UI.Field<ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList.Count);
         }
         finally
@@ -102,9 +97,9 @@ public class FilesTest
             Assert.Equal(3, Settings.Trace.Channel[0]);
             Assert.Equal(1, Settings.Trace.Signal[1]);
             Assert.Equal(5, Settings.Trace.Channel[1]);
-            Assert.Equal(new PointPair(2.5, 11), Points(form, 0)[1]);
-            Assert.Equal(new PointPair(2.5, 21), Points(form, 1)[1]);
-            Assert.Empty(Points(form, 2));
+            Assert.Equal(new PointPair(2.5, 11), UI.Points(form, 0)[1]);
+            Assert.Equal(new PointPair(2.5, 21), UI.Points(form, 1)[1]);
+            Assert.Empty(UI.Points(form, 2));
             var curves = UI.Field<ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList;
             Assert.Equal("AI3", curves[0].Label.Text);
             Assert.Equal("DI5", curves[1].Label.Text);

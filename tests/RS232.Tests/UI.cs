@@ -39,6 +39,12 @@ static class UI
         o.GetType().GetField(name, Any).SetValue(o, value);
     }
 
+    // The points of a trace slot's curve (DataSet1 for slot 0).
+    public static ZedGraph.PointPairList Points(RS232.ZalvimexDAQ form, int slot)
+    {
+        return Field<ZedGraph.PointPairList>(form, "DataSet" + (slot + 1));
+    }
+
     public static object Call(object o, string name, params object[] args)
     {
         return o.GetType().GetMethod(name, Any).Invoke(o, args);
@@ -59,12 +65,7 @@ static class UI
 
     public static void Pump(int ms)
     {
-        var watch = Stopwatch.StartNew();
-        while (watch.ElapsedMilliseconds < ms)
-        {
-            Application.DoEvents();
-            Thread.Sleep(10);
-        }
+        Until(() => false, ms);
     }
 
     public static bool Until(Func<bool> condition, int ms = 5000)
