@@ -396,6 +396,7 @@ namespace RS232
             this.settingToolStripMenuItem.Name = "settingToolStripMenuItem";
             this.settingToolStripMenuItem.Size = new System.Drawing.Size(116, 22);
             this.settingToolStripMenuItem.Text = "Setting";
+            this.settingToolStripMenuItem.Click += new System.EventHandler(this.toolStripButtonTraceConfig_Click);
             // 
             // MenuItemSerialPort
             // 

@@ -831,9 +831,8 @@ namespace RS232
             m_CSVWriter.Write(xTitle + "," + yTitle + "\n");
 
             
-            // This writes smallest_data_set_count - 1 rows, e.g. 100 common points give 99 rows.
-            // The last shared point is left out.
-            for (i = 0; i < (smallest_data_set_count - 1); i++)
+            // One row for each common point, e.g. 100 common points give 100 rows.
+            for (i = 0; i < smallest_data_set_count; i++)
             {
                 // The time column always comes from DataSet1, even when curve 0 is not selected.
                 // Rows are aligned by index across sets, not by time.
@@ -914,12 +913,8 @@ namespace RS232
         // Refresh graph when clock elapsed
         private void Graph_Refresh_Timer_Tick(object sender, EventArgs e)
         {
-            // Each tick starts a new below-normal thread, which then touches zedGraphControl1 off
-            // the UI thread. Exceptions there are swallowed.
-            ThreadStart start2 = new ThreadStart(Refresh_Chart_Thread);
-            Thread myThread = new Thread(start2);
-            myThread.Priority = ThreadPriority.BelowNormal;
-            myThread.Start();
+            // The graph is redrawn here on the UI thread, which paints it with the same fonts.
+            Refresh_Chart_Thread();
             Refresh_Status_Bar();
             Refresh_Value_Box();
         }
@@ -968,7 +963,7 @@ namespace RS232
                 SerialConfigStripButton.Enabled = false;
                 toolStripButtonTraceStart.Enabled = true;
 
-                settingToolStripMenuItem.Enabled = false;
+                settingToolStripMenuItem1.Enabled = false;
                 dsiconnectToolStripMenuItem.Enabled = true;
                 connectToolStripMenuItem.Enabled = false;
 
@@ -993,7 +988,7 @@ namespace RS232
                 DisconnectStripButton.Enabled = false;
                 SerialConfigStripButton.Enabled = true;
                 
-                settingToolStripMenuItem.Enabled = true;
+                settingToolStripMenuItem1.Enabled = true;
                 dsiconnectToolStripMenuItem.Enabled = false;
                 connectToolStripMenuItem.Enabled = true;
             }
@@ -1993,9 +1988,6 @@ namespace RS232
                             state = 1;
                             break;
                     }
-                    // The 5 ms sleep runs for every state step, so one skipped byte costs about 10
-                    // ms. A full 256-byte backlog can take seconds.
-                    System.Threading.Thread.Sleep(5);
                 }
             }
         }
@@ -2436,32 +2428,41 @@ namespace RS232
                 {
                     Settings.Trace.Selected[i - 1] = true;
                     Settings.Trace.Signal[i - 1] = 0;
-                    // The channel number is read from the header text after its first two
-                    // characters, e.g. a header "XY12" gives channel 12.
-                    Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(2));
+                    // The channel number is the header text after the signal's description,
+                    // e.g. "AI12" gives 12 and "ACC (rms)13" gives 13.
+                    Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(CMD.Signal.Description[0].Length));
                     validRow[i - 1] = true;
                 }
                 if (values[i].Contains(CMD.Signal.Description[1]))
                 {
                     Settings.Trace.Selected[i - 1] = true;
                     Settings.Trace.Signal[i - 1] = 1;
-                    Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(2));
+                    Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(CMD.Signal.Description[1].Length));
                     validRow[i - 1] = true;
                 }
                 if (values[i].Contains(CMD.Signal.Description[2]))
                 {
                     Settings.Trace.Selected[i - 1] = true;
                     Settings.Trace.Signal[i - 1] = 2;
-                    Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(2));
+                    Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(CMD.Signal.Description[2].Length));
                     validRow[i - 1] = true;
                 }
                 if (values[i].Contains(CMD.Signal.Description[3]))
                 {
                     Settings.Trace.Selected[i - 1] = true;
                     Settings.Trace.Signal[i - 1] = 3;
-                    Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(2));
+                    Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(CMD.Signal.Description[3].Length));
                     validRow[i - 1] = true;
                 }
+            }
+
+            // The file's columns are the whole layout; commands follow the signal, as in
+            // trace_setting_init
+            for (i = 0; i < 12; i++)
+            {
+                Settings.Trace.Selected[i] = validRow[i];
+                Settings.Trace.CMD[i] = CMD.Signal.CMD[Settings.Trace.Signal[i]];
+                Settings.Trace.CMD_HEX[i] = CMD.Signal.CMD_HEX[Settings.Trace.Signal[i]];
             }
             
             // Continue to read file until end of file

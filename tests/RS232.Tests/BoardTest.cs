@@ -25,12 +25,16 @@ public class BoardTest
                 Assert.True(UI.Field<System.IO.Ports.SerialPort>(form, "port").IsOpen);
                 Assert.True(UI.Field<ToolStripButton>(form, "toolStripButtonTraceStart").Enabled);
                 Assert.False(UI.Field<ToolStripButton>(form, "ConnectStripButton").Enabled);
+                Assert.False(UI.Field<ToolStripMenuItem>(form, "settingToolStripMenuItem1").Enabled);
+                Assert.True(UI.Field<ToolStripMenuItem>(form, "settingToolStripMenuItem").Enabled);
 
                 UI.Click(form, "dsiconnectToolStripMenuItem");
                 Assert.Equal(" " + board.Path + ": Disconnected", Status(form));
                 Assert.False(UI.Field<System.IO.Ports.SerialPort>(form, "port").IsOpen);
                 Assert.False(UI.Field<ToolStripButton>(form, "toolStripButtonTraceStart").Enabled);
                 Assert.True(UI.Field<ToolStripButton>(form, "ConnectStripButton").Enabled);
+                Assert.True(UI.Field<ToolStripMenuItem>(form, "settingToolStripMenuItem1").Enabled);
+                Assert.True(UI.Field<ToolStripMenuItem>(form, "settingToolStripMenuItem").Enabled);
             }
         }
         finally
@@ -120,7 +124,7 @@ public class BoardTest
     }
 
     // Traces until every curve has a decoded point, stops, and checks the points and boxes.
-    private static void Trace(ZalvimexDAQ form, Board board, string request, Func<int, double, bool> scaled)
+    private static void Trace(ZalvimexDAQ form, Board board, string request)
     {
         UI.Click(form, "toolStripButtonTraceStart");
         board.Sees(request);
@@ -141,7 +145,7 @@ public class BoardTest
         {
             var points = UI.Points(form, i);
             double value = points[points.Count - 1].Y;
-            Assert.True(scaled(i, value), "slot " + i + ": " + value);
+            Assert.True(Scaled(i, value), "slot " + i + ": " + value);
             Assert.Equal(value.ToString("0.00"), UI.Field<TextBox>(form, "textBox_A" + i).Text);
         }
 
@@ -160,6 +164,12 @@ public class BoardTest
         return raw > 0 && raw <= 4095 && Math.Abs(raw - Math.Round(raw)) < 0.01;
     }
 
+    // A reading of the default slots: channels 0-7 are temperatures, 8-11 unscaled
+    private static bool Scaled(int slot, double value)
+    {
+        return slot < 8 ? Reading(value, 125) : Reading(value, 4095);
+    }
+
     [Fact]
     public void Trace_Binary_WithCheckSum_DecodesIntoCurvesAndBoxes()
     {
@@ -169,8 +179,7 @@ public class BoardTest
             using (var board = new Board())
             {
                 board.Connect(form);
-                Trace(form, board, "frame binary A0 00 ",
-                    (slot, value) => slot < 8 ? Reading(value, 125) : Reading(value, 4095));
+                Trace(form, board, "frame binary A0 00 ");
             }
         }
         finally
@@ -198,8 +207,43 @@ public class BoardTest
                 UI.Raise(form, "Refresh_textBox_Validated_1");
                 Assert.Equal(500, UI.Field<Timer>(form, "Graph_Refresh_Timer").Interval);
 
-                Trace(form, board, "frame ascii A000",
-                    (slot, value) => slot < 8 ? Reading(value, 125) : Reading(value, 4095));
+                Trace(form, board, "frame ascii A000");
+            }
+        }
+        finally
+        {
+            UI.Close(form);
+            Settings.DAQ.SampleInterval = 1000;
+        }
+    }
+
+    [Fact]
+    public void Trace_Binary_NoCheckSum_At500ms_ReadingInEveryRow()
+    {
+        var form = UI.Start();
+        try
+        {
+            using (var board = new Board())
+            {
+                board.Connect(form);
+                UI.Field<CheckBox>(form, "CheckSum_checkBox").Checked = false;
+                UI.Field<TextBox>(form, "Sampling_Interval_Box").Text = "500";
+                UI.Raise(form, "Sampling_Interval_Box_Validated");
+                UI.Click(form, "toolStripButtonTraceStart");
+                board.Sees("frame binary A0 00 00 0D");
+                UI.Pump(3000);
+                UI.Click(form, "toolStripButtonTraceStop");
+                UI.Pump(600);
+
+                // Each poll is decoded within its 500 ms: no row of -10 beside it
+                Assert.True(UI.Points(form, 0).Count >= 5, "rows: " + UI.Points(form, 0).Count);
+                for (int i = 0; i < 12; i++)
+                {
+                    foreach (PointPair point in UI.Points(form, i))
+                    {
+                        Assert.True(Scaled(i, point.Y), "slot " + i + " at " + point.X + " s: " + point.Y);
+                    }
+                }
             }
         }
         finally

@@ -48,11 +48,12 @@ public class FilesTest
 
             Save(form, path);
             string[] lines = File.ReadAllLines(path);
+            Assert.Equal(5, lines.Length);
             Assert.Equal("Time (s),AI0,AI1,AI2,AI3,AI4,AI5,AI6,AI7,AI8,AI9,AI10,AI11,", lines[0]);
             Assert.Equal(times[1] + ",1,11,21,31,41,51,61,71,81,91,101,111,", lines[2]);
 
             Open(form, path);
-            Assert.Equal(lines.Length - 1, UI.Points(form, 7).Count);
+            Assert.Equal(4, UI.Points(form, 7).Count);
             Assert.Equal(times[1], UI.Points(form, 7)[1].X, 6);
             Assert.Equal(71, UI.Points(form, 7)[1].Y);
             Assert.Equal(12, UI.Field<ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList.Count);
@@ -90,7 +91,7 @@ public class FilesTest
         string path = TempFile();
         try
         {
-            File.WriteAllText(path, "Time (s),AI3,DI5,\n1.5,10,20,\n2.5,11,21,\n");
+            File.WriteAllText(path, "Time (s),AI3,DI5,ACC (rms)13,\n1.5,10,20,0.5,\n2.5,11,21,0.7,\n");
 
             Open(form, path);
 
@@ -99,10 +100,19 @@ public class FilesTest
             Assert.Equal(5, Settings.Trace.Channel[1]);
             Assert.Equal(new PointPair(2.5, 11), UI.Points(form, 0)[1]);
             Assert.Equal(new PointPair(2.5, 21), UI.Points(form, 1)[1]);
-            Assert.Empty(UI.Points(form, 2));
+            Assert.Equal(2, Settings.Trace.Signal[2]);
+            Assert.Equal(13, Settings.Trace.Channel[2]);
+            Assert.Equal("C1", Settings.Trace.CMD[2]);
+            Assert.Equal((char)0xC1, Settings.Trace.CMD_HEX[2]);
+            Assert.Equal(new PointPair(2.5, 0.7), UI.Points(form, 2)[1]);
+            Assert.Empty(UI.Points(form, 3));
+            // The file's three columns are the whole layout
+            Assert.Equal(new[] { true, true, true, false, false, false, false, false, false, false, false, false }, Settings.Trace.Selected);
             var curves = UI.Field<ZedGraphControl>(form, "zedGraphControl1").GraphPane.CurveList;
+            Assert.Equal(3, curves.Count);
             Assert.Equal("AI3", curves[0].Label.Text);
             Assert.Equal("DI5", curves[1].Label.Text);
+            Assert.Equal("ACC (rms)13", curves[2].Label.Text);
         }
         finally
         {

@@ -66,7 +66,8 @@ public class WindowTest
                 channel = UI.Field<NumericUpDown[]>(dialog, "Slot_Channel")[0].Value;
                 UI.Click(dialog, "Cancel_Button");
             });
-            UI.Click(form, "toolStripButtonTraceConfig");
+            // Trace > Setting opens the same dialog
+            UI.Click(form, "settingToolStripMenuItem");
             Assert.False(shown);
             Assert.Equal(12, channel);
         }
