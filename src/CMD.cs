@@ -91,7 +91,8 @@ namespace RS232
                 TxHex[0] = Header_HEX;
                 TxHex[1] = val_H;
                 TxHex[2] = val_L;
-                TxHex[3] = (char)(TxHex[0] + TxHex[1] + TxHex[2]);
+                // Keeps only the low byte of the sum, as CMD_Converion_HEX does.
+                TxHex[3] = (char)((TxHex[0] + TxHex[1] + TxHex[2]) & 0xFF);
                 TxHex[4] = '\xD';
             }
             else
@@ -104,7 +105,8 @@ namespace RS232
 
             
 
-            var str = new string(TxHex);
+            // Without the checksum the frame is 4 chars; the fifth slot is unused.
+            var str = new string(TxHex, 0, Settings.Trace.CheckSum_Selected ? 5 : 4);
 
             return str;
         }
@@ -273,7 +275,7 @@ namespace RS232
             public static string[] CMD = { "A0", "B2", "C1", "C0"};
 
             //Command - 1 byte Hex
-            public static char[] CMD_HEX = { (char)0xA0, (char)0xD0, (char)0xC1, (char)0xC0};
+            public static char[] CMD_HEX = { (char)0xA0, (char)0xB2, (char)0xC1, (char)0xC0};
             
 
         }

@@ -429,6 +429,8 @@ namespace RS232
         private void ZedGraph_AddCurve(ZedGraphControl zgc)
         {
             string[] Y_Axis_Legend = new string[4];
+            // Position in YAxisList of each group's axis, indexed by scale (1, 2 or 4)
+            int[] Y_Axis_Index = new int[5];
             SymbolType[] mySymbolType = new SymbolType[12];
             
             int i;
@@ -478,12 +480,12 @@ namespace RS232
                 }
             }
 
-            // Axes are added in group order and only for groups in use. A curve's YAxisIndex
-            // (scale - 1: 0, 1 or 3) refers to a position in YAxisList, so it matches only when
-            // every earlier group also has an axis.
+            // Axes are added in group order and only for groups in use, so each group's axis
+            // position is recorded as it is added and a curve's YAxisIndex is taken from it.
             if (Y_Axis_Legend[0] != "")
             {
                 YAxis yAxis1 = new YAxis();
+                Y_Axis_Index[1] = myPane.YAxisList.Count;
                 myPane.YAxisList.Add(yAxis1);
                 yAxis1.MajorGrid.IsVisible = true;
                 yAxis1.Title.Text = Y_Axis_Legend[0] + "\n(Celsius)";
@@ -496,6 +498,7 @@ namespace RS232
             if (Y_Axis_Legend[1] != "")
             {
                 YAxis yAxis4 = new YAxis();
+                Y_Axis_Index[2] = myPane.YAxisList.Count;
                 myPane.YAxisList.Add(yAxis4);
                 yAxis4.MajorGrid.IsVisible = true;
                 yAxis4.Title.Text = Y_Axis_Legend[1] + "\n";
@@ -510,6 +513,7 @@ namespace RS232
             if (Y_Axis_Legend[2] != "")
             {
                 YAxis yAxis5 = new YAxis();
+                Y_Axis_Index[3] = myPane.YAxisList.Count;
                 myPane.YAxisList.Add(yAxis5);
                 yAxis5.MajorGrid.IsVisible = true;
                 yAxis5.Title.Text = Y_Axis_Legend[2] + "\n";
@@ -522,6 +526,7 @@ namespace RS232
             if (Y_Axis_Legend[3] != "")
             {
                 YAxis yAxis6 = new YAxis();
+                Y_Axis_Index[4] = myPane.YAxisList.Count;
                 myPane.YAxisList.Add(yAxis6);
                 yAxis6.MajorGrid.IsVisible = true;
                 yAxis6.Title.Text = Y_Axis_Legend[3] + "\n(G)";
@@ -539,9 +544,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet1, Color.Red, mySymbolType[i]);
-                // For an unselected slot scale is 0, but this branch runs only for selected slots,
-                // so the index is always at least 0.
-                myCurve.YAxisIndex = scale[i]-1;
+                myCurve.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve.Line.IsSmooth = true;
                 myCurve.Line.SmoothTension = 0.1f;
                 // Optimized drawing skips points that land on the same pixel, which keeps long
@@ -555,7 +558,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve2 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet2, Color.Orange, mySymbolType[i]);
-                myCurve2.YAxisIndex = scale[i] -1;
+                myCurve2.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve2.Line.IsSmooth = true;
                 myCurve2.Line.SmoothTension = 0.1f;
                 myCurve2.Line.IsOptimizedDraw = true;
@@ -567,7 +570,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve3 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet3, Color.Yellow, mySymbolType[i]);
-                myCurve3.YAxisIndex = scale[i] -1;
+                myCurve3.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve3.Line.IsSmooth = true;
                 myCurve3.Line.SmoothTension = 0.1f;
                 myCurve3.Line.IsOptimizedDraw = true;
@@ -579,7 +582,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve4 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet4, Color.Green, mySymbolType[i]);
-                myCurve4.YAxisIndex = scale[i] -1;
+                myCurve4.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve4.Line.IsSmooth = true;
                 myCurve4.Line.SmoothTension = 0.1f;
                 myCurve4.Line.IsOptimizedDraw = true;
@@ -591,7 +594,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve5 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet5, Color.Blue, mySymbolType[i]);
-                myCurve5.YAxisIndex = scale[i] -1;
+                myCurve5.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve5.Line.IsSmooth = true;
                 myCurve5.Line.SmoothTension = 0.1f;
                 myCurve5.Line.IsOptimizedDraw = true;
@@ -603,7 +606,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve6 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet6, Color.Gray, mySymbolType[i]);
-                myCurve6.YAxisIndex = scale[i] -1;
+                myCurve6.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve6.Line.IsSmooth = true;
                 myCurve6.Line.SmoothTension = 0.1f;
                 myCurve6.Line.IsOptimizedDraw = true;
@@ -615,7 +618,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve7 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet7, Color.Chocolate, mySymbolType[i]);
-                myCurve7.YAxisIndex = scale[i] -1;
+                myCurve7.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve7.Line.IsSmooth = true;
                 myCurve7.Line.SmoothTension = 0.1f;
                 myCurve7.Line.IsOptimizedDraw = true;
@@ -627,7 +630,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve8 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet8, Color.Purple, mySymbolType[i]);
-                myCurve8.YAxisIndex = scale[i] -1;
+                myCurve8.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve8.Line.IsSmooth = true;
                 myCurve8.Line.SmoothTension = 0.1f;
                 myCurve8.Line.IsOptimizedDraw = true;
@@ -639,7 +642,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve9 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet9, Color.Black, mySymbolType[i]);
-                myCurve9.YAxisIndex = scale[i] -1;
+                myCurve9.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve9.Line.IsSmooth = true;
                 myCurve9.Line.SmoothTension = 0.1f;
                 myCurve9.Line.IsOptimizedDraw = true;
@@ -651,7 +654,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve10 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet10, Color.Cyan, mySymbolType[i]);
-                myCurve10.YAxisIndex = scale[i] -1;
+                myCurve10.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve10.Line.IsSmooth = true;
                 myCurve10.Line.SmoothTension = 0.1f;
                 myCurve10.Line.IsOptimizedDraw = true;
@@ -663,7 +666,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve11 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet11, Color.DarkMagenta, mySymbolType[i]);
-                myCurve11.YAxisIndex = scale[i] -1;
+                myCurve11.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve11.Line.IsSmooth = true;
                 myCurve11.Line.SmoothTension = 0.1f;
                 myCurve11.Line.IsOptimizedDraw = true;
@@ -675,7 +678,7 @@ namespace RS232
             if (Settings.Trace.Selected[i])
             {
                 LineItem myCurve12 = myPane.AddCurve(CMD.Signal.Description[Settings.Trace.Signal[i]] + Settings.Trace.Channel[i].ToString(), DataSet12, Color.DarkViolet, mySymbolType[i]);
-                myCurve12.YAxisIndex = scale[i] -1;
+                myCurve12.YAxisIndex = Y_Axis_Index[scale[i]];
                 myCurve12.Line.IsSmooth = true;
                 myCurve12.Line.SmoothTension = 0.1f;
                 myCurve12.Line.IsOptimizedDraw = true;
@@ -748,6 +751,7 @@ namespace RS232
         {
             AboutBox1 About_Dialog = new AboutBox1();
             About_Dialog.ShowDialog();
+            About_Dialog.Dispose();
         }
         void ShowSaveAsForExportCSV(object sender, EventArgs e)
         {
@@ -769,6 +773,8 @@ namespace RS232
                     }
                     catch
                     {
+                        // The outer catch closes the file and shows the error.
+                        throw;
                     }
                     m_CSVWriter.Close();
 
@@ -1195,7 +1201,7 @@ namespace RS232
                 temp_data = temp_HEX_2;
                 // Two's complement: 0xFFFF = 65535 becomes -1, giving -1 * 16 / 4095, about
                 // -0.0039.
-                if (temp_data > 32768) temp_data -= 65536;
+                if (temp_data >= 32768) temp_data -= 65536;
                 temp_data = temp_data * 16f / 4095; //16 for SV channels (8-11)
             }
             return temp_data;
@@ -1487,7 +1493,7 @@ namespace RS232
             Settings.DAQ.TraceOn = false;
 
             //Reset Auto Scale
-            for (i = 0; i < 3; i++)
+            for (i = 0; i < 5; i++)
             {
                 AIMax[i] = 0;
                 AIMin[i] = 0;
@@ -1547,8 +1553,7 @@ namespace RS232
                         try
                         {
                             // Characters are written one at a time. On a write error the trace
-                            // stops and the port closes, but the loop continues and fails on each
-                            // remaining char.
+                            // stops, the port closes and the rest of the request is dropped.
                             port.Write(temp.ToString());
                         }
                         catch
@@ -1557,6 +1562,7 @@ namespace RS232
                             Repeat_CMD_Clock.Enabled = Settings.DAQ.TraceOn;
                             port.Close();
                             MessageBox.Show(" Serial port " + port.PortName + " cannot be written! \n COMPort Closed", "Data Logger", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            break;
                         }
                     }
                 }
@@ -1576,6 +1582,7 @@ namespace RS232
                             Repeat_CMD_Clock.Enabled = Settings.DAQ.TraceOn;
                             port.Close();
                             MessageBox.Show(" Serial port " + port.PortName + " cannot be written! \n COMPort Closed", "Data Logger", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            break;
                         }
                     }
                 }
@@ -1673,6 +1680,7 @@ namespace RS232
                 int j;
                 string temp_XOR;
                 int num_of_bytes;
+                bool hex_frame;
 
                 temp_XOR = "";
 
@@ -1691,6 +1699,7 @@ namespace RS232
                 while (read_counter != write_counter)
                 {
                     temp_XOR = "";
+                    hex_frame = true;
                     for (j = 0; j < num_of_bytes; j++)
                     {
                         if (read_counter < (num_of_bytes - 1))
@@ -1705,14 +1714,19 @@ namespace RS232
                         // The checksum covers every char except the last four (two checksum digits
                         // and the "0","D" tail), i.e. 6 chars with checksum on.
                         if (j < num_of_bytes - 4) temp_XOR += readbuffer[pointer[j]];
+
+                        // Line noise can put a char that is not a hex digit between the markers;
+                        // such a frame is skipped like any other non-frame byte.
+                        if (j > 1 && j < num_of_bytes - 2 && readbuffer[pointer[j]] != null && !Uri.IsHexDigit(readbuffer[pointer[j]][0])) hex_frame = false;
                     }
 
                     switch (state)
                     {
                         case 1:
-                            // A frame must start with "A","0" and end with "0","D". Here C0/C1
-                            // frames are rejected even though Extract_Value can scale them.
-                            if ((readbuffer[pointer[num_of_bytes - 1]] == "D" && readbuffer[pointer[num_of_bytes - 2]] == "0") && (readbuffer[pointer[0]] == "A" && readbuffer[pointer[1]] == "0"))
+                            // A frame must start with "A","0", end with "0","D" and hold hex digits
+                            // between. Here C0/C1 frames are rejected even though Extract_Value can
+                            // scale them.
+                            if (hex_frame && (readbuffer[pointer[num_of_bytes - 1]] == "D" && readbuffer[pointer[num_of_bytes - 2]] == "0") && (readbuffer[pointer[0]] == "A" && readbuffer[pointer[1]] == "0"))
                             {
                                 // XOR Checker - byte 0-7 are in string format
                                 if (Settings.Trace.CheckSum_Selected)
@@ -2168,7 +2182,8 @@ namespace RS232
             {
                 // Every auto-save rewrites the whole file with all points so far, overwriting the
                 // previous save.
-                m_CSVWriter = new StreamWriter(saveFileDialog1.FileName);
+                // A bare file name (the startup default) lies in the dialog's folder, ..\DAQ.
+                m_CSVWriter = new StreamWriter(Path.Combine(saveFileDialog1.InitialDirectory, saveFileDialog1.FileName));
                 try
                 {
                     WriteCSVToStream();
@@ -2389,6 +2404,8 @@ namespace RS232
                     }
                     catch
                     {
+                        // The outer catch closes the file and shows the error.
+                        throw;
                     }
                     m_CSVReader.Close();
 

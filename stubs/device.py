@@ -21,7 +21,7 @@ import time
 import tty
 
 HEX = b'0123456789ABCDEF'
-BINARY_HEADERS = (0xA0, 0xD0, 0xC0, 0xC1)
+BINARY_HEADERS = (0xA0, 0xB2, 0xC0, 0xC1)
 ASCII_HEADERS = (b'A0', b'B2', b'C0', b'C1', b'A1')
 
 

@@ -318,6 +318,24 @@ public class BoardTest
     }
 
     [Fact]
+    public void Decoder_SkipsFrameWithNoise_DecodesTheNext()
+    {
+        var form = UI.Start();
+        try
+        {
+            // A char that is not a hex digit between the markers: "A02FFF" has the digit sum 0x39
+            UI.Field<RadioButton>(form, "radioButton_HDH").Checked = true;
+            Assert.Equal(125, Decode(form, "A0GFFF390D", "A02FFF390D")[2]);
+            UI.Field<CheckBox>(form, "CheckSum_checkBox").Checked = false;
+            Assert.Equal(62.52, Decode(form, "A0G8000D", "A028000D")[2], 2);
+        }
+        finally
+        {
+            UI.Close(form);
+        }
+    }
+
+    [Fact]
     public void Decoder_FrameSplitOverTwoReads()
     {
         var form = UI.Start();

@@ -44,6 +44,15 @@ public class CMDTest
         Assert.Equal("\xB2\x10\x3E\x00\x0D", CMD.CMD_Converion_HEX((char)0xB2, 1, 0x3E, true));
         Assert.Equal("\xA0\x3F\xFF\xDE\x0D", CMD.CMD_Converion_HEX((char)0xA0, 3, 0xFFF, true));
         Assert.Equal("\xB2\x10\x3E\x0D", CMD.CMD_Converion_HEX((char)0xB2, 1, 0x3E, false));
+
+        // The same frame from the shared fields: 0xA1 + 0x2F + 0xFF = 0x1CF
+        CMD.Header_HEX = (char)0xA1;
+        CMD.Channel = 2;
+        CMD.Value = 0xFFF;
+        Settings.Trace.CheckSum_Selected = true;
+        Assert.Equal("\xA1\x2F\xFF\xCF\x0D", CMD.TXCMD_HEX());
+        Settings.Trace.CheckSum_Selected = false;
+        Assert.Equal("\xA1\x2F\xFF\x0D", CMD.TXCMD_HEX());
     }
 
     [Fact]
@@ -63,6 +72,7 @@ public class CMDTest
         CMD.CompileTraceCMD();
 
         Assert.Equal("B21000" + "0D" + "A04000" + "0D", CMD.TraceTXCMD);
-        Assert.Equal("\xD0\x10\x00\x0D" + "\xA0\x40\x00\x0D", CMD.TraceTXCMD_HEX);
+        // DI is B2 in both framings
+        Assert.Equal("\xB2\x10\x00\x0D" + "\xA0\x40\x00\x0D", CMD.TraceTXCMD_HEX);
     }
 }

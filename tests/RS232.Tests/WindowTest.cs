@@ -56,6 +56,9 @@ public class WindowTest
             Assert.Equal((char)0xC1, Settings.Trace.CMD_HEX[0]);
             Assert.Equal(11, Curves(form).Count);
             Assert.Equal("ACC (rms)12", Curves(form)[0].Label.Text);
+            // Channel 12 is drawn against the (G) axis
+            GraphPane pane = UI.Field<ZedGraphControl>(form, "zedGraphControl1").GraphPane;
+            Assert.EndsWith("(G)", Curves(form)[0].GetYAxis(pane).Title.Text);
             Assert.False(UI.Field<CheckBox>(form, "checkBox_A3").Visible);
 
             bool shown = true;
