@@ -42,8 +42,6 @@ namespace RS232
 
             int CheckSum;
 
-            char[] TxHex = new char[4];
-
             // "X1" is a minimum width. A channel of 16 or more gives two digits and shifts the
             // rest of the frame.
             ch = Channel.ToString("X1");

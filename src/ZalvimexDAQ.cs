@@ -182,7 +182,6 @@ namespace RS232
         private void Form_Size_Position()
         {
             System.Drawing.Rectangle r;
-            r = new Rectangle();
             r = System.Windows.Forms.Screen.GetWorkingArea(this);
             this.Left = 0;
             this.Top = 0;
@@ -210,7 +209,7 @@ namespace RS232
             Graph_Refresh_Timer.Enabled = true;
             // The graph refresh interval is in milliseconds. A non-numeric box throws here and in
             // the Validated handlers.
-            Graph_Refresh_Timer.Interval = int.Parse(Refresh_textBox.Text.ToString());
+            Graph_Refresh_Timer.Interval = int.Parse(Refresh_textBox.Text);
             Graph_Refresh_Timer.Start();
 
             toolStripButtonTraceStart.Enabled = false;
@@ -352,7 +351,7 @@ namespace RS232
             
             // The box holds seconds; the timer takes milliseconds, e.g. 60 gives 60000.
             // Convert.ToInt16 limits the box to 32767 seconds.
-            AutoSave_Timer.Interval = System.Convert.ToInt16(AutoSave_Interval_TextBox.Text.ToString()) * 1000 ;
+            AutoSave_Timer.Interval = System.Convert.ToInt16(AutoSave_Interval_TextBox.Text) * 1000 ;
             // start Auto Save
             AutoSave_checkBox.Checked = true;
             // The timer is only enabled here; TraceStart calls Start when AutoSave_checkBox is
@@ -767,15 +766,8 @@ namespace RS232
                 {
                     // This overwrites any existing file of that name.
                     m_CSVWriter = new StreamWriter(saveFileDialog1.FileName);
-                    try
-                    {
-                        WriteCSVToStream();
-                    }
-                    catch
-                    {
-                        // The outer catch closes the file and shows the error.
-                        throw;
-                    }
+                    // On an error the outer catch closes the file and shows it.
+                    WriteCSVToStream();
                     m_CSVWriter.Close();
 
                     MessageBox.Show("CSV File Saved", " SyteTor", MessageBoxButtons.OK);
@@ -914,7 +906,7 @@ namespace RS232
         // Refresh GUI time Interval is validated.
         private void Refresh_textBox_Validated(object sender, EventArgs e)
         {
-            Graph_Refresh_Timer.Interval = int.Parse(Refresh_textBox.Text.ToString());
+            Graph_Refresh_Timer.Interval = int.Parse(Refresh_textBox.Text);
         }
         // Refresh graph when clock elapsed
         private void Graph_Refresh_Timer_Tick(object sender, EventArgs e)
@@ -1053,17 +1045,14 @@ namespace RS232
         private void Process_data(string str) // example: A08FFA01<
         {
             int i = 0;
-            int len = str.Length;
             byte TempByte = 0;
-            string tempstr;
-            tempstr = str;
 
             // Characters are appended in arrival order. If more than 256 arrive before decoding,
             // older unread entries are overwritten.
-            while (i < tempstr.Length)
+            while (i < str.Length)
             {
-                TempByte = (byte)tempstr[i];
-                    readbuffer[write_counter] = str.Substring(0 + i, 1);
+                TempByte = (byte)str[i];
+                    readbuffer[write_counter] = str.Substring(i, 1);
                     readbuffer_hex[write_counter] = TempByte;
                     write_counter++;
                 i++;
@@ -1176,7 +1165,7 @@ namespace RS232
             temp_header = readbuffer_hex[pointer[0]];
 
             // channel is the high nibble of the second byte
-            j = (ushort)(readbuffer_hex[pointer[1]] >> 4);
+            j = readbuffer_hex[pointer[1]] >> 4;
 
             temp_data = 0;
             if (temp_header == 0xA0)
@@ -1269,12 +1258,10 @@ namespace RS232
             string[] temp_symbol = new string[]{"NUL", "SOH", "STX","ETX","EOT","ENQ","ACK","BEL","BS","TAB","LF","VT","FF","CR","SO","SI","DLE","DC1","DC2","DC3","DC4","NAK","SYN","ETB","CAN","EM","SUB","ESC","FS","GS","RS","US","Space"};
             string D_Out = "";
             byte char_int;
-            string tempstr;
-            tempstr = StringIn;
             int i = 0;
-            while (i < tempstr.Length)
+            while (i < StringIn.Length)
             {
-                char_int = (byte)tempstr[i];
+                char_int = (byte)StringIn[i];
                 // TAB (9) is kept as-is; every other control char indexes temp_symbol, which has
                 // entries for 0-31.
                 if (char_int < 32 && char_int != 9) //horizontal TAB = 9
@@ -1283,7 +1270,7 @@ namespace RS232
                 }
                 else
                 {
-                    D_Out = D_Out + tempstr[i];
+                    D_Out = D_Out + StringIn[i];
                 }
                 if (char_int == 13) // Display in New Line if the character is CR
                 {
@@ -1356,7 +1343,7 @@ namespace RS232
         {
             // A non-numeric entry throws here. The value is clamped to the 0-4095 output range
             // below, but the box keeps the typed text.
-            CMD.Value = int.Parse(CMDValue_Box.Text.ToString());
+            CMD.Value = int.Parse(CMDValue_Box.Text);
 
             if (CMD.Value > 4095)
             {
@@ -1386,7 +1373,7 @@ namespace RS232
         {
             // The value is cast to ushort without a range check, so a negative or large entry
             // wraps.
-            CMD.Channel = (ushort)int.Parse(ChnBox.Text.ToString());
+            CMD.Channel = (ushort)int.Parse(ChnBox.Text);
         }
 
         #endregion
@@ -1397,7 +1384,7 @@ namespace RS232
             // The timer is stopped while the interval changes and restarted even if no trace is
             // running.
             Repeat_CMD_Clock.Stop();
-            Settings.DAQ.SampleInterval = int.Parse(Sampling_Interval_Box.Text.ToString());
+            Settings.DAQ.SampleInterval = int.Parse(Sampling_Interval_Box.Text);
             // The floor is 500 ms, so the derived read delay is never under 250 ms.
             if (Settings.DAQ.SampleInterval < 500) Settings.DAQ.SampleInterval = 500;
             Repeat_CMD_Clock.Interval = Settings.DAQ.SampleInterval;
@@ -1414,7 +1401,7 @@ namespace RS232
         // Graph Refresh Time Validated
         private void Refresh_textBox_Validated_1(object sender, EventArgs e)
         {
-            Graph_Refresh_Timer.Interval = int.Parse(Refresh_textBox.Text.ToString());
+            Graph_Refresh_Timer.Interval = int.Parse(Refresh_textBox.Text);
             if (Settings.DAQ.TraceOn)
             {
                 // Restarting makes the new interval take effect from now.
@@ -1879,11 +1866,11 @@ namespace RS232
                     {
                         if (read_counter < (num_of_bytes - 1))
                         {
-                            pointer[j] = (byte)((byte)read_counter - (byte)num_of_bytes + (byte)j + 256 + 1);
+                            pointer[j] = (byte)(read_counter - num_of_bytes + j + 256 + 1);
                         }
                         else
                         {
-                            pointer[j] = (byte)((byte)read_counter - (byte)num_of_bytes + (byte)j + 1);
+                            pointer[j] = (byte)(read_counter - num_of_bytes + j + 1);
                         }
                     }
 
@@ -1899,7 +1886,7 @@ namespace RS232
                                 {
                                     // The checksum is the byte sum of the first three bytes modulo
                                     // 256, e.g. 0xA0 + 0x3F + 0xFF = 0x1DE gives 0xDE.
-                                    int temp_XOR_RX_int = (ushort)readbuffer_hex[pointer[0]] + (ushort)readbuffer_hex[pointer[1]] + (ushort)readbuffer_hex[pointer[2]];
+                                    int temp_XOR_RX_int = readbuffer_hex[pointer[0]] + readbuffer_hex[pointer[1]] + readbuffer_hex[pointer[2]];
                                     while (temp_XOR_RX_int > 255)
                                     {
                                         temp_XOR_RX_int -= 256;
@@ -2219,11 +2206,10 @@ namespace RS232
             if (port.IsOpen)
             {
                 char temp2;
-                string temp3 = CMD;
                 int i;
-                for (i = 0; i < temp3.Length; i++)
+                for (i = 0; i < CMD.Length; i++)
                 {
-                    temp2 = temp3[i];
+                    temp2 = CMD[i];
                     port.Write(temp2.ToString());
                 }
             }
@@ -2398,15 +2384,8 @@ namespace RS232
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     m_CSVReader = new StreamReader(openFileDialog1.FileName);
-                    try
-                    {
-                        ReadStreamtoDatset();
-                    }
-                    catch
-                    {
-                        // The outer catch closes the file and shows the error.
-                        throw;
-                    }
+                    // On an error the outer catch closes the file and shows it.
+                    ReadStreamtoDatset();
                     m_CSVReader.Close();
 
                     MessageBox.Show("CSV File Loaded", " SyteTor", MessageBoxButtons.OK);
@@ -2422,8 +2401,6 @@ namespace RS232
         private void ReadStreamtoDatset()
         {
             int i, j;
-            int[] CurveListCounts = new int[24];
-            char[] charBuff = new char[256];
             string strBuff;
             char[] charArray;
             bool[] validRow;
@@ -2490,7 +2467,6 @@ namespace RS232
                 // double.Parse uses the current culture, matching the ToString used when the file
                 // was written on the same machine.
                 xx = double.Parse(values[0]);
-                j = 0;
                 i = 1;
                 for (j = 0; j < 12; j++)
                 {
