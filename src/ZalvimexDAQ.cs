@@ -1201,7 +1201,7 @@ namespace RS232
             {
                 // This is seconds since StartTime (ticks are 100 ns), e.g. 25,000,000 ticks is 2.5
                 // s. All twelve points of one decode share nearly the same x.
-                x =  (System.DateTime.Now.Ticks - StartTime) / 10000000.0;
+                x =  (System.DateTime.Now.Ticks - StartTime) / TimeSpan.TicksPerSecond;
                 try
                 {
                     switch (curve)
@@ -1644,7 +1644,7 @@ namespace RS232
 
 
             //Update if newly added data is greater than XAxis Max.
-            if (zedGraphControl1.GraphPane.XAxis.Scale.Max < (System.DateTime.Now.Ticks - StartTime) / 10000000.0 + 10)
+            if (zedGraphControl1.GraphPane.XAxis.Scale.Max < (System.DateTime.Now.Ticks - StartTime) / TimeSpan.TicksPerSecond + 10)
             {
                 updateflag = true;
             }
