@@ -1846,10 +1846,8 @@ namespace RS232
                 char temp_data;
                 byte temp_header;
                 int j;
-                string temp_XOR;
                 int num_of_bytes;
 
-                temp_XOR = "";
                 if (Settings.Trace.CheckSum_Selected)
                 {
                     num_of_bytes = 5;
@@ -1861,7 +1859,6 @@ namespace RS232
 
                 while (read_counter != write_counter)
                 {
-                    temp_XOR = "";
                     for (j = 0; j < num_of_bytes; j++)
                     {
                         if (read_counter < (num_of_bytes - 1))
