@@ -912,11 +912,11 @@ namespace RS232
         private void Graph_Refresh_Timer_Tick(object sender, EventArgs e)
         {
             // The graph is redrawn here on the UI thread, which paints it with the same fonts.
-            Refresh_Chart_Thread();
+            Refresh_Chart();
             Refresh_Status_Bar();
             Refresh_Value_Box();
         }
-        private void Refresh_Chart_Thread()
+        private void Refresh_Chart()
         {
             if (Settings.DAQ.TraceOn)
             {
@@ -2190,8 +2190,8 @@ namespace RS232
         }
         private void Send_CMD(string CMD)
         {
-            bool temp;
-            temp = Settings.DAQ.TraceOn;
+            bool trace_was_on;
+            trace_was_on = Settings.DAQ.TraceOn;
             // The trace is stopped so the poll timer cannot write a request between these
             // characters.
             TraceStop();
@@ -2213,7 +2213,7 @@ namespace RS232
             else
                 MessageBox.Show(" Serial port is closed!", "Data Logger", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             // The trace resumes only if it was running before.
-            if (temp) TraceStart();
+            if (trace_was_on) TraceStart();
         }
 
         private void Hex_Check_CheckedChanged(object sender, EventArgs e)
