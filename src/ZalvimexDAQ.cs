@@ -2417,7 +2417,6 @@ namespace RS232
                 validRow[i] = false;
                 if (values[i].Contains(CMD.Signal.Description[0]))
                 {
-                    Settings.Trace.Selected[i - 1] = true;
                     Settings.Trace.Signal[i - 1] = 0;
                     // The channel number is the header text after the signal's description,
                     // e.g. "AI12" gives 12 and "ACC (rms)13" gives 13.
@@ -2426,21 +2425,18 @@ namespace RS232
                 }
                 if (values[i].Contains(CMD.Signal.Description[1]))
                 {
-                    Settings.Trace.Selected[i - 1] = true;
                     Settings.Trace.Signal[i - 1] = 1;
                     Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(CMD.Signal.Description[1].Length));
                     validRow[i - 1] = true;
                 }
                 if (values[i].Contains(CMD.Signal.Description[2]))
                 {
-                    Settings.Trace.Selected[i - 1] = true;
                     Settings.Trace.Signal[i - 1] = 2;
                     Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(CMD.Signal.Description[2].Length));
                     validRow[i - 1] = true;
                 }
                 if (values[i].Contains(CMD.Signal.Description[3]))
                 {
-                    Settings.Trace.Selected[i - 1] = true;
                     Settings.Trace.Signal[i - 1] = 3;
                     Settings.Trace.Channel[i - 1] = (byte)int.Parse(values[i].Substring(CMD.Signal.Description[3].Length));
                     validRow[i - 1] = true;
